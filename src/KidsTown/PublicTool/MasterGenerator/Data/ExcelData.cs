@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace PacketGen
+{
+    abstract class ExcelData
+    {
+        public abstract void Initialize();
+        public List<List<string>> Items { get; set; }
+
+        protected int GetInt(List<string> lines, string p)
+        {
+            string v = lines.ElementAt(TelveVik.StringUtil.toIndex(p));
+            if (v == "")
+            {
+                return 0;
+            }
+            return int.Parse(v);
+        }
+
+        protected string Get(List<string> lines, string p)
+        {
+            return lines.ElementAt(TelveVik.StringUtil.toIndex(p));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using System.Text;
+
+namespace MasterGen
+{
+	internal class SolbetoSpecialItemGenerator : Generator
+    {
+        public SolbetoSpecialItemGenerator(string p)
+			: base(p)
+        {
+        }
+
+        public override void BuildQuery(StringBuilder sb, int index, List<string> items)
+        {
+			var costumeId = items[0];
+            var partsId = items[1];
+
+            sb.Append($"insert into solbetoSpecialItem ( costumeId, partsId ) values ( {costumeId},  {partsId} );");
+        }
+    }
+}

@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+
+namespace MasterGen
+{
+    enum Database
+    {
+        MSSQL = 1, SQLITE = 2, JSON = 3
+    }
+    class Util
+    {
+        public static bool isNumber(string str)
+        {
+            var num = int.Parse(str);
+            return num >= 0 ? true : false;
+        }
+
+        public static int toNumber(string str)
+        {
+            return int.Parse(str);
+        }
+        public static Int64 toNumber64(string str)
+        {
+            return Int64.Parse(str);
+        }
+
+        public static string toValue(string str)
+        {
+            return str.Trim();
+        }
+        public static string toValue(int v)
+        {
+            return v.ToString();
+        }
+        public static string toValueYn(string str)
+        {
+            if (str == "1") return "'y'";
+            if (str == "0") return "'n'";
+
+            return "";
+        }
+        public static string toString(string str)
+        {
+            var trim = new char[] { ' ' };
+            var result = str.TrimEnd(trim);
+            result = result.TrimStart(trim);
+            result = result.Replace("'", "''");
+            if(Config.Database == Database.MSSQL)
+            {
+                return "N'" + result + "'";
+            }
+            else
+            {
+                return "'" + result + "'";
+            }
+        }
+
+        public static string TrimPercent(string str)
+        {
+            var trim = new char[] { '%' };
+            return str.Trim(trim);
+        }
+
+        public static int toValueTF(string str)
+        {
+            if(str == "TRUE")
+            {
+                return 1;
+            }
+            else if(str == "FALSE")
+            {
+                return 0;
+            }
+            return 0;
+        }
+
+        public static int toIndex(string column)
+        {
+            if (column.Length == 1)
+            {
+                return column.ElementAt(0) - 'A';
+            }
+            else if (column.Length == 2)
+            {
+                var v1 = (column.ElementAt(0) - 'A' + 1) * 26;
+                var v2 = column.ElementAt(1);
+                return v1 + (v2 - 'A');
+            }
+            return -1;
+            
+        }
+
+        public static bool IsValid(List<string> items)
+        {
+            if (items.Count == 0)
+                return false;
+
+            foreach (var item in items)
+            {
+                if (item == "")
+                    return false;
+            }
+
+            return true;
+        }
+
+        internal static string toValue(List<string> items, string p)
+        {
+            return items[Util.toIndex(p)];
+        }
+
+        internal static string toSplit(string p1, int p2)
+        {
+            return p1.Split('_')[p2];
+        }
+
+        internal static string toDatetime(string p, bool isBegin = false)
+        {
+            if (p == "" || p == "0")
+            {
+                if (isBegin)
+                {
+                    return "'2015-08-01 00:00:00'";
+                }
+                return "'2100-01-01 00:00:00'";
+            }
+
+            return string.Format("'{0}-{1}-{2} {3}:{4}:{5}'", p.Substring(0, 4), p.Substring(4, 2), p.Substring(6, 2), p.Substring(8, 2), p.Substring(10, 2), p.Substring(12, 2));
+        }
+        internal static string toDate(string p)
+        {
+            if (p == "" || p == "0")
+            {
+                return "'2016-03-01 00:00:00'";
+            }
+            else if (p.Length < 8)
+            {
+                return "'2016-03-01 00:00:00'";
+            }
+            return string.Format("'{0}-{1}-{2} 00:00:00'", p.Substring(0, 4), p.Substring(4, 2), p.Substring(6, 2));
+        }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace MasterGen
+{    
+    class LocalizationJsonGenerator : JsonGenerator
+    {
+        string table = "";
+        static  Dictionary<string,  Dictionary<Tuple<string, string>, string>> dic = new Dictionary<string, Dictionary<Tuple<string, string>, string>>();
+
+        public LocalizationJsonGenerator(string name, bool isLast = false) : base(name, isLast)
+        {
+            table = name;
+        }
+
+        override public void BuildQuery(StringBuilder sb, int index, int end, List<string> items)
+        {
+            string key = items[0];
+            string lang = items[1];
+
+            string text = items[2];
+
+            if(!dic.ContainsKey(table) )
+                dic.Add(table,new Dictionary<Tuple<string, string>, string>());
+
+            Tuple<string, string> k = new Tuple<string, string>(key, lang);
+            dic[table].Add(k, items[1]);
+
+            string comm = ",";
+            if (index == end)
+                comm = "";
+
+            if (items[2] != "")
+                sb.Append("\t\t{ \"key\" : \"" + key + "\", \"languageType\" : \"" + lang + "\", \"text\" : \"" + text + "\" }" + comm);
+        }
+
+    }
+}
