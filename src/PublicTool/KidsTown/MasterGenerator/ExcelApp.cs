@@ -61,7 +61,7 @@ namespace TelveVik
         {
             string path = PathUtil.combinePath(_sourcePath, _sourceFile);
 
-            _app = (Application)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+            _app = new Application();
             _workbook = _app.Workbooks.Open(
                 path,
                 0, true, 5, "", "", false, XlPlatform.xlWindows, "", 
@@ -93,7 +93,7 @@ namespace TelveVik
     {
         public static string combinePath(string path1, string path2)
         {
-            string p1 = path1.TrimEnd(new char[] { ' ', Path.DirectorySeparatorChar }).TrimStart(new char[] { ' ', Path.DirectorySeparatorChar });
+            string p1 = path1.TrimEnd(new char[] { ' ', Path.DirectorySeparatorChar }).TrimStart(new char[] { ' ' });
             string p2 = path2.TrimEnd(new char[] { ' ', Path.DirectorySeparatorChar });
 
             p2 = p2.TrimStart(new char[] { ' ', Path.DirectorySeparatorChar });
