@@ -190,6 +190,7 @@ namespace MasterGen {
 				generators.Add(new TypeGenerator("paymentStateType", "type", "name", false));
 				generators.Add(new TypeGenerator("avatarPartsType", "type", "name", false));
 				generators.Add(new TypeGenerator("languageType", "type", "name", false));
+				generators.Add(new TypeGenerator("storeType", "type", "name", false));
 				generators.Add(new TypeGenerator("providerType", "type", "name", false));
 				generators.Add(new TypeGenerator("dynamicLinkType", "type", "name", false));
 				generators.Add(new TypeGenerator("roleType", "type", "name", false));
