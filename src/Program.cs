@@ -18,12 +18,17 @@ namespace MasterGen {
 			}
 			
 			LoadMasterExcel();
+			LoadLocalizationExcel();
 
 			Config.Database = Database.MSSQL;
 			GenerateMasterSql(Path.Combine(Config.TargetPath, Config.TargetMasterMssqlFile));
+			GenerateLocalizationSql(Path.Combine(Config.TargetPath, Config.TargetLocalizationMssqlFile));
 
 			Config.Database = Database.SQLITE;
 			GenerateMasterSql(Path.Combine(Config.TargetPath, Config.TargetMasterSqliteFile));
+			GenerateLocalizationSql(Path.Combine(Config.TargetPath, Config.TargetLocalizationSqliteFile));
+
+			GenerateMasterLocalizationJson(Path.Combine(Config.TargetPath, Config.TargetLocalizationJsonFile));
 		}
 
 		static void LoadMasterExcel() {

@@ -14,6 +14,8 @@ namespace MasterGen
         public static string SourceLocalizationFile = "";
         public static string TargetMasterMssqlFile = "";
         public static string TargetMasterSqliteFile = "";
+        public static string TargetLocalizationMssqlFile = "";
+        public static string TargetLocalizationSqliteFile = "";
 		public static string TargetLocalizationJsonFile = "";
 		public static Database Database = Database.MSSQL;
         
@@ -42,6 +44,9 @@ namespace MasterGen
             SourceLocalizationFile = ConfigurationManager.AppSettings["SourceLocalizationFile"];
             TargetMasterMssqlFile = ConfigurationManager.AppSettings["TargetMasterMssqlFile"];
             TargetMasterSqliteFile = ConfigurationManager.AppSettings["TargetMasterSqliteFile"];
+            TargetLocalizationMssqlFile = ConfigurationManager.AppSettings["TargetLocalizationMssqlFile"];
+            TargetLocalizationSqliteFile = ConfigurationManager.AppSettings["TargetLocalizationSqliteFile"];
+            TargetLocalizationJsonFile = ConfigurationManager.AppSettings["TargetLocalizationJsonFile"];
             
             SourcePath = Path.Combine(SourcePath, Folder);
             TargetPath = Path.Combine(TargetPath, Folder);
