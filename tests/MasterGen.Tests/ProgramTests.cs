@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.Json;
 using Xunit;
 
 namespace MasterGen.Tests
@@ -73,6 +74,31 @@ namespace MasterGen.Tests
             // The sample's blocks hold 374 rows in all.
             Assert.Equal(374, mssql.Count(line => line.StartsWith("insert into ")));
             Assert.Equal(374, sqlite.Count(line => line.StartsWith("insert into ")));
+        }
+
+        [Fact]
+        public void WritesTheLocalizationScriptsAndJson()
+        {
+            string target = Path.Combine(_dir, "out", "dev");
+            Run("dev", Path.Combine(_dir, "sample"), Path.Combine(_dir, "out"));
+
+            string[] mssql = File.ReadAllLines(Path.Combine(target, "localization_mssql.sql"));
+            string[] sqlite = File.ReadAllLines(Path.Combine(target, "localization_sqlite.sql"));
+            Assert.Contains("insert into codegateLocalization ( key, languageType, text ) values ( 1001,  2,  N'Codegate 텍스트 1' );", mssql);
+            Assert.Contains("insert into codegateLocalization ( key, languageType, text ) values ( 1001,  2,  'Codegate 텍스트 1' );", sqlite);
+            Assert.Contains("insert into GameLocalization ( key, languageType, text ) values ( 1002,  1,  N'Game text 2' );", mssql);
+            Assert.Contains("insert into GameLocalization ( key, languageType, text ) values ( 1002,  1,  'Game text 2' );", sqlite);
+
+            using (JsonDocument json = JsonDocument.Parse(File.ReadAllText(Path.Combine(target, "localization.json"))))
+            {
+                string[] sheets = { "AvatarParts", "Codegate", "Game", "InfinityCodes", "NPC", "QuestReward" };
+                Assert.Equal(sheets.Select(sheet => sheet + "Localization"), json.RootElement.EnumerateObject().Select(array => array.Name));
+                Assert.All(json.RootElement.EnumerateObject(), array => Assert.Equal(4, array.Value.GetArrayLength()));
+                JsonElement row = json.RootElement.GetProperty("QuestRewardLocalization")[3];
+                Assert.Equal("1002", row.GetProperty("key").GetString());
+                Assert.Equal("2", row.GetProperty("languageType").GetString());
+                Assert.Equal("Quest&Reward 텍스트 2", row.GetProperty("text").GetString());
+            }
         }
 
         [Fact]
