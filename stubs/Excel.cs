@@ -92,23 +92,39 @@ namespace Microsoft.Office.Interop.Excel
             _name = name;
         }
 
-        // From A1 to the last row and column in use, 1-based as Excel gives it.
+        // From the first to the last row and column that hold a value, as Excel gives it: A1 on an empty sheet.
         public Range UsedRange
         {
             get
             {
-                List<IDictionary<string, object>> rows = MiniExcel.Query(_path, false, _name).Cast<IDictionary<string, object>>().ToList();
-                int cols = rows.Count == 0 ? 0 : rows.Max(r => r.Count);
-                object[,] values = (object[,])Array.CreateInstance(typeof(object), new[] { rows.Count, cols }, new[] { 1, 1 });
+                List<object[]> rows = MiniExcel.Query(_path, false, _name).Cast<IDictionary<string, object>>().Select(r => r.Values.ToArray()).ToList();
+                int top = int.MaxValue, left = int.MaxValue, bottom = 0, right = 0;
                 for (int r = 0; r < rows.Count; r++)
                 {
-                    int c = 0;
-                    foreach (object value in rows[r].Values)
+                    for (int c = 0; c < rows[r].Length; c++)
                     {
-                        values[r + 1, ++c] = value;
+                        if (rows[r][c] != null)
+                        {
+                            top = Math.Min(top, r);
+                            left = Math.Min(left, c);
+                            bottom = Math.Max(bottom, r);
+                            right = Math.Max(right, c);
+                        }
                     }
                 }
-                return new Range(values, rows.Count * cols);
+                if (top == int.MaxValue)
+                {
+                    top = left = 0;
+                }
+                object[,] values = (object[,])Array.CreateInstance(typeof(object), new[] { bottom - top + 1, right - left + 1 }, new[] { 1, 1 });
+                for (int r = top; r <= bottom && r < rows.Count; r++)
+                {
+                    for (int c = left; c <= right && c < rows[r].Length; c++)
+                    {
+                        values[r - top + 1, c - left + 1] = rows[r][c];
+                    }
+                }
+                return new Range(values, values.Length, top + 1, left + 1);
             }
         }
     }
@@ -117,19 +133,28 @@ namespace Microsoft.Office.Interop.Excel
     {
         private object[,] _values;
         private int _count;
+        private int _row;
+        private int _column;
 
-        internal Range(object[,] values, int count)
+        internal Range(object[,] values, int count, int row, int column)
         {
             _values = values;
             _count = count;
+            _row = row;
+            _column = column;
         }
 
-        public object Value2 { get { return _values; } }
+        // One cell gives its value alone, as Excel does; more give the 1-based array.
+        public object Value2 { get { return _values.Length == 1 ? _values[1, 1] : _values; } }
 
         public int Count { get { return _count; } }
 
-        public Range Rows { get { return new Range(_values, _values.GetLength(0)); } }
+        public int Row { get { return _row; } }
 
-        public Range Columns { get { return new Range(_values, _values.GetLength(1)); } }
+        public int Column { get { return _column; } }
+
+        public Range Rows { get { return new Range(_values, _values.GetLength(0), _row, _column); } }
+
+        public Range Columns { get { return new Range(_values, _values.GetLength(1), _row, _column); } }
     }
 }

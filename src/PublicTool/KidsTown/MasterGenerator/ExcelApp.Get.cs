@@ -14,10 +14,20 @@ namespace TelveVik
             if (!_dicSheet.TryGetValue(sheetName, out info))
             {
                 Range range = ((Worksheet)_workbook.Worksheets[sheetName]).UsedRange;
+                object value = range.Value2;
                 info = new SheetInfo();
-                info.Values = (object[,])range.Value2;
-                info.Rows = range.Rows.Count;
-                info.Cols = range.Columns.Count;
+                // Indexed by the sheet's own row and column: the used range need not start at A1.
+                info.Values = (object[,])System.Array.CreateInstance(typeof(object), new[] { range.Rows.Count, range.Columns.Count }, new[] { range.Row, range.Column });
+                if (value is object[,])
+                {
+                    System.Array.Copy((object[,])value, info.Values, info.Values.Length);
+                }
+                else
+                {
+                    info.Values[range.Row, range.Column] = value;
+                }
+                info.Rows = range.Row + range.Rows.Count - 1;
+                info.Cols = range.Column + range.Columns.Count - 1;
                 _dicSheet[sheetName] = info;
             }
 
@@ -36,7 +46,7 @@ namespace TelveVik
 
         private static string GetCell(SheetInfo info, int row, int col)
         {
-            if (col > info.Cols)
+            if (row < info.Values.GetLowerBound(0) || col < info.Values.GetLowerBound(1) || col > info.Cols)
             {
                 return "";
             }
