@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.Encodings.Web;
+using System.Text.Json;
 
 namespace MasterGen
 {    
@@ -20,7 +22,7 @@ namespace MasterGen
             string key = items[0];
             string lang = items[1];
 
-            string text = items[2];
+            string text = JsonEncodedText.Encode(items[2], JavaScriptEncoder.UnsafeRelaxedJsonEscaping).ToString();
 
             if(!dic.ContainsKey(table) )
                 dic.Add(table,new Dictionary<Tuple<string, string>, string>());
@@ -29,7 +31,7 @@ namespace MasterGen
             dic[table].Add(k, items[1]);
 
             string comm = ",";
-            if (index == end)
+            if (TelveVik.ExcelApp.GetDataBlock(table).Items.Skip(index).All(row => row[2] == ""))
                 comm = "";
 
             if (items[2] != "")
