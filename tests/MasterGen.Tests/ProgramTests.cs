@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
+using MiniExcelLibs;
 using Xunit;
 
 namespace MasterGen.Tests
@@ -98,6 +100,40 @@ namespace MasterGen.Tests
                 Assert.Equal("1002", row.GetProperty("key").GetString());
                 Assert.Equal("2", row.GetProperty("languageType").GetString());
                 Assert.Equal("Quest&Reward 텍스트 2", row.GetProperty("text").GetString());
+            }
+        }
+
+        [Fact]
+        public void LocalizationJsonKeepsEveryTextOfEachSheetShape()
+        {
+            // A blank top row, a text that JSON must escape, a last row with no text, and a sheet with only its title.
+            string text = "He said \"hi\" \\ bye" + "\n" + "line 2";
+            Func<object, object, object, Dictionary<string, object>> row = (key, language, value) =>
+                new Dictionary<string, object> { { "A", key }, { "B", language }, { "C", value } };
+            List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>
+            {
+                row(null, null, null), row("title", null, null), row(null, null, null), row(null, null, null),
+                row(null, null, null), row(1001, 1, text), row(1002, 1, null)
+            };
+            Dictionary<string, object> sheets = new Dictionary<string, object>();
+            foreach (string sheet in new[] { "Codegate", "Quest&Reward", "AvatarParts", "InfinityCodes", "Game" })
+            {
+                sheets.Add(sheet, rows);
+            }
+            sheets.Add("NPC", new[] { new Dictionary<string, object> { { "A", "NPC" } } });
+            string file = Path.Combine(_dir, "sample", "dev", "localization.xlsx");
+            File.Delete(file);
+            MiniExcel.SaveAs(file, sheets, false);
+
+            Run("dev", Path.Combine(_dir, "sample"), Path.Combine(_dir, "out"));
+
+            using (JsonDocument json = JsonDocument.Parse(File.ReadAllText(Path.Combine(_dir, "out", "dev", "localization.json"))))
+            {
+                Assert.Equal(0, json.RootElement.GetProperty("NPCLocalization").GetArrayLength());
+                JsonElement game = json.RootElement.GetProperty("GameLocalization");
+                Assert.Equal(1, game.GetArrayLength());
+                Assert.Equal("1001", game[0].GetProperty("key").GetString());
+                Assert.Equal(text, game[0].GetProperty("text").GetString());
             }
         }
 
