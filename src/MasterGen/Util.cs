@@ -13,8 +13,8 @@ namespace MasterGen
     {
         public static bool isNumber(string str)
         {
-            var num = int.Parse(str);
-            return num >= 0 ? true : false;
+            int num;
+            return int.TryParse(str, out num);
         }
 
         public static int toNumber(string str)
