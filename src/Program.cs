@@ -357,6 +357,7 @@ namespace MasterGen {
 			if (Config.Database == Database.MSSQL) {
 				writer.WriteLine("rollback;");
 			}
+			writer.Close();
 		}
 
 		static void GenerateMasterJson(string targetFile) {
@@ -382,6 +383,7 @@ namespace MasterGen {
 			}
 			writer.WriteLine();
 			writer.WriteLine("}");
+			writer.Close();
 		}
 
 		static void GenerateMasterLocalizationJson(string targetFile) {
@@ -407,6 +409,7 @@ namespace MasterGen {
 			}
 			writer.WriteLine();
 			writer.WriteLine("}");
+			writer.Close();
 		}
 
 		static void GenerateLocalizationSql(string targetFile) {
@@ -447,6 +450,7 @@ namespace MasterGen {
 			if (Config.Database == Database.MSSQL) {
 				writer.WriteLine("rollback;");
 			}
+			writer.Close();
 		}
 
 		static void Usage() {
