@@ -10,11 +10,14 @@ namespace MasterGen
     class LocalizationJsonGenerator : JsonGenerator
     {
         string table = "";
+        // Index, from 1, of the sheet's last row with a text: the array's last entry.
+        int last;
         static  Dictionary<string,  Dictionary<Tuple<string, string>, string>> dic = new Dictionary<string, Dictionary<Tuple<string, string>, string>>();
 
         public LocalizationJsonGenerator(string name, bool isLast = false) : base(name, isLast)
         {
             table = name;
+            last = TelveVik.ExcelApp.GetDataBlock(name).Items.FindLastIndex(row => row[2] != "") + 1;
         }
 
         override public void BuildQuery(StringBuilder sb, int index, int end, List<string> items)
@@ -31,7 +34,7 @@ namespace MasterGen
             dic[table].Add(k, items[1]);
 
             string comm = ",";
-            if (TelveVik.ExcelApp.GetDataBlock(table).Items.Skip(index).All(row => row[2] == ""))
+            if (index == last)
                 comm = "";
 
             if (items[2] != "")
