@@ -32,10 +32,7 @@ namespace MasterGen {
 		}
 
 		static void LoadMasterExcel() {
-			string targetFolder = Config.SourcePath;
-			string masterFile = Config.SourceMasterFile;
-
-			ExcelApp excelApp = ExcelApp.Open(targetFolder, masterFile);
+			ExcelApp excelApp = ExcelApp.Open(Config.SourcePath, Config.SourceMasterFile);
 			excelApp.Load("상수", "결제상태 타입 PaymentStateType", "paymentStateType", "A", "B", 6);
 			excelApp.Load("상수", "아바타 파츠 타입 AvatarPartsType", "avatarPartsType", "D", "E", 6);
 			excelApp.Load("상수", "언어 타입 LanguageType", "languageType", "G", "H", 6);
@@ -176,10 +173,7 @@ namespace MasterGen {
 		}
 
 		static void LoadLocalizationExcel() {
-			string targetFolder = Config.SourcePath;
-			string localizationFile = Config.SourceLocalizationFile;
-
-			ExcelApp excelApp = ExcelApp.Open(targetFolder, localizationFile);
+			ExcelApp excelApp = ExcelApp.Open(Config.SourcePath, Config.SourceLocalizationFile);
 			excelApp.Load("Codegate", "Codegate", "CodegateLocalization", "A", "C", 6);
 			excelApp.Load("Quest&Reward", "Quest&Reward", "QuestRewardLocalization", "A", "C", 6);
 			excelApp.Load("NPC", "NPC", "NPCLocalization", "A", "C", 6);
