@@ -106,19 +106,19 @@ namespace MasterGen
             return true;
         }
 
-        internal static string toValue(List<string> items, string p)
+        internal static string toValue(List<string> items, string column)
         {
-            return items[Util.toIndex(p)];
+            return items[Util.toIndex(column)];
         }
 
-        internal static string toSplit(string p1, int p2)
+        internal static string toSplit(string str, int index)
         {
-            return p1.Split('_')[p2];
+            return str.Split('_')[index];
         }
 
-        internal static string toDatetime(string p, bool isBegin = false)
+        internal static string toDatetime(string datetime, bool isBegin = false)
         {
-            if (p == "" || p == "0")
+            if (datetime == "" || datetime == "0")
             {
                 if (isBegin)
                 {
@@ -127,19 +127,19 @@ namespace MasterGen
                 return "'2100-01-01 00:00:00'";
             }
 
-            return string.Format("'{0}-{1}-{2} {3}:{4}:{5}'", p.Substring(0, 4), p.Substring(4, 2), p.Substring(6, 2), p.Substring(8, 2), p.Substring(10, 2), p.Substring(12, 2));
+            return string.Format("'{0}-{1}-{2} {3}:{4}:{5}'", datetime.Substring(0, 4), datetime.Substring(4, 2), datetime.Substring(6, 2), datetime.Substring(8, 2), datetime.Substring(10, 2), datetime.Substring(12, 2));
         }
-        internal static string toDate(string p)
+        internal static string toDate(string date)
         {
-            if (p == "" || p == "0")
+            if (date == "" || date == "0")
             {
                 return "'2016-03-01 00:00:00'";
             }
-            else if (p.Length < 8)
+            else if (date.Length < 8)
             {
                 return "'2016-03-01 00:00:00'";
             }
-            return string.Format("'{0}-{1}-{2} 00:00:00'", p.Substring(0, 4), p.Substring(4, 2), p.Substring(6, 2));
+            return string.Format("'{0}-{1}-{2} 00:00:00'", date.Substring(0, 4), date.Substring(4, 2), date.Substring(6, 2));
         }
     }
 }

@@ -8,9 +8,9 @@ namespace PacketGen
         public abstract void Initialize();
         public List<List<string>> Items { get; set; }
 
-        protected int GetInt(List<string> lines, string p)
+        protected int GetInt(List<string> lines, string column)
         {
-            string v = lines.ElementAt(TelveVik.StringUtil.toIndex(p));
+            string v = lines.ElementAt(TelveVik.StringUtil.toIndex(column));
             if (v == "")
             {
                 return 0;
@@ -18,9 +18,9 @@ namespace PacketGen
             return int.Parse(v);
         }
 
-        protected string Get(List<string> lines, string p)
+        protected string Get(List<string> lines, string column)
         {
-            return lines.ElementAt(TelveVik.StringUtil.toIndex(p));
+            return lines.ElementAt(TelveVik.StringUtil.toIndex(column));
         }
     }
 }
