@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class AdContentsGenerator : Generator
     {
-        public AdContentsGenerator(string p)
-			: base(p)
+        public AdContentsGenerator(string name)
+			: base(name)
         {
         }
 

@@ -8,7 +8,7 @@ namespace MasterGen
 {
   class AvatarPartsGenerator : Generator
   {
-    public AvatarPartsGenerator(string p) : base(p) { }
+    public AvatarPartsGenerator(string name) : base(name) { }
 
     public override void BuildQuery(StringBuilder sb, int index, List<string> items)
     {

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class AvatarPresetGenerator : Generator
     {
-        public AvatarPresetGenerator(string p)
-			: base(p)
+        public AvatarPresetGenerator(string name)
+			: base(name)
         {
         }
 

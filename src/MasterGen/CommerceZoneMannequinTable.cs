@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class CommerceZoneGenerator : Generator
     {
-        public CommerceZoneGenerator(string p)
-			: base(p)
+        public CommerceZoneGenerator(string name)
+			: base(name)
         {
         }
 

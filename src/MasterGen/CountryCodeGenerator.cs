@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class CountryCodeGenerator : Generator
     {
-        public CountryCodeGenerator(string p)
-			: base(p)
+        public CountryCodeGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class FAQGenerator : Generator
     {
-        public FAQGenerator(string p)
-			: base(p)
+        public FAQGenerator(string name)
+			: base(name)
         {
         }
 

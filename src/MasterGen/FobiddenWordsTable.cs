@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class FobiddenWordsGenerator : Generator
     {
-		public FobiddenWordsGenerator(string p)
-			: base(p)
+		public FobiddenWordsGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class InteriorInstallInfoGenerator : Generator
     {
-        public InteriorInstallInfoGenerator(string p)
-			: base(p)
+        public InteriorInstallInfoGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class ItemGenerator:Generator
     {
-        public ItemGenerator(string p)
-			:base(p)
+        public ItemGenerator(string name)
+			:base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class JumpingMatchingLevelGenerator : Generator
     {
-		public JumpingMatchingLevelGenerator(string p)
-			: base(p)
+		public JumpingMatchingLevelGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class LicenseTypeInfoGenerator : Generator
     {
-		public LicenseTypeInfoGenerator(string p)
-		: base(p)
+		public LicenseTypeInfoGenerator(string name)
+		: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class MannequinPurchaseStateGenerator : Generator
     {
-        public MannequinPurchaseStateGenerator(string p)
-			: base(p)
+        public MannequinPurchaseStateGenerator(string name)
+			: base(name)
         {
         }
 

@@ -8,7 +8,7 @@ namespace MasterGen
 {
   class NpcGenerator : Generator
   {
-    public NpcGenerator(string p) : base(p) { }
+    public NpcGenerator(string name) : base(name) { }
 
     public override void BuildQuery(StringBuilder sb, int index, List<string> items)
     {

@@ -8,7 +8,7 @@ namespace MasterGen
 {
   class NpcSeqActGenerator : Generator
   {
-    public NpcSeqActGenerator(string p) : base(p) { }
+    public NpcSeqActGenerator(string name) : base(name) { }
 
     public override void BuildQuery(StringBuilder sb, int index, List<string> items)
     {

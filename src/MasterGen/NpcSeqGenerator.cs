@@ -8,7 +8,7 @@ namespace MasterGen
 {
   class NpcSeqGenerator : Generator
   {
-    public NpcSeqGenerator(string p) : base(p) { }
+    public NpcSeqGenerator(string name) : base(name) { }
 
     public override void BuildQuery(StringBuilder sb, int index, List<string> items)
     {

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class OsTypeGenerator : Generator
     {
-        public OsTypeGenerator(string p)
-			: base(p)
+        public OsTypeGenerator(string name)
+			: base(name)
         {
         }
 

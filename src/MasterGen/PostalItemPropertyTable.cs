@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class PostalItemPropertyGenerator : Generator
     {
-        public PostalItemPropertyGenerator(string p)
-			: base(p)
+        public PostalItemPropertyGenerator(string name)
+			: base(name)
         {
         }
 

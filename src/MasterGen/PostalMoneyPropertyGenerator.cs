@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class PostalMoneyPropertyGenerator : Generator
     {
-        public PostalMoneyPropertyGenerator(string p)
-			:base(p)
+        public PostalMoneyPropertyGenerator(string name)
+			:base(name)
         {
         }
 

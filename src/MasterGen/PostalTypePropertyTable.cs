@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class PostalTypePropertyGenerator : Generator
     {
-        public PostalTypePropertyGenerator(string p)
-			:base(p)
+        public PostalTypePropertyGenerator(string name)
+			:base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class QuizLevelGenerator : Generator
     {
-		public QuizLevelGenerator(string p)
-			: base(p)
+		public QuizLevelGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class QuizQuestionAnswerGenerator : Generator
     {
-        public QuizQuestionAnswerGenerator(string p)
-			: base(p)
+        public QuizQuestionAnswerGenerator(string name)
+			: base(name)
         {
         }
 

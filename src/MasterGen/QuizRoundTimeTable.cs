@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class QuizRoundTimeGenerator : Generator
     {
-        public QuizRoundTimeGenerator(string p)
-			: base(p)
+        public QuizRoundTimeGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class SolbetoSpecialItemGenerator : Generator
     {
-        public SolbetoSpecialItemGenerator(string p)
-			: base(p)
+        public SolbetoSpecialItemGenerator(string name)
+			: base(name)
         {
         }
 

@@ -11,7 +11,7 @@ namespace MasterGen
         string table = "";
         string column1 = "";
         string column2 = "";
-        public TypeGenerator(string p) : base(p)
+        public TypeGenerator(string name) : base(name)
         {
         }
         public TypeGenerator(string name, string column1, string column2, bool zero = false) : base(name)

@@ -11,7 +11,7 @@ namespace MasterGen
         string table = "";
         string column1 = "";
         string column2 = "";
-        public TypeLocalizationGenerator(string p) : base(p)
+        public TypeLocalizationGenerator(string name) : base(name)
         {
         }
         public TypeLocalizationGenerator(string name, string column1, string column2, bool zero = false) : base(name)

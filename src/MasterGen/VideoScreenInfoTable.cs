@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class VideoScreenInfoGenerator : Generator
     {
-        public VideoScreenInfoGenerator(string p)
-			: base(p)
+        public VideoScreenInfoGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class VoteAlterResponseGenerator : Generator
     {
-        public VoteAlterResponseGenerator(string p)
-			: base(p)
+        public VoteAlterResponseGenerator(string name)
+			: base(name)
         {
         }
 

@@ -5,8 +5,8 @@ namespace MasterGen
 {
 	internal class WorldAreaInfoGenerator:Generator
     {
-        public WorldAreaInfoGenerator(string p)
-			:base(p)
+        public WorldAreaInfoGenerator(string name)
+			:base(name)
         {
         }
 

@@ -5,7 +5,7 @@ namespace MasterGen
 {
 	class interiorSizeGenerator : Generator
 	{
-		public interiorSizeGenerator(string p) : base(p) { }
+		public interiorSizeGenerator(string name) : base(name) { }
 
 		public override void BuildQuery(StringBuilder sb, int index, List<string> items)
 		{

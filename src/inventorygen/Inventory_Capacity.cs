@@ -1,7 +1,7 @@
 namespace MasterGen {
     class InventoryCapacityGenerator : Generator {
 
-        public InventoryCapacityGenerator(string p) : base(p) {
+        public InventoryCapacityGenerator(string name) : base(name) {
         }
 
         public override void BuildQuery(System.Text.StringBuilder sb, int index, System.Collections.Generic.List<string> items) {

@@ -6,7 +6,7 @@ namespace MasterGen
 	class AvatarPartsPriceGenerator : Generator
 	{
 
-		public AvatarPartsPriceGenerator(string p) : base(p) {}
+		public AvatarPartsPriceGenerator(string name) : base(name) {}
 
 		public override void BuildQuery(StringBuilder sb, int index, List<string> items)
 		{

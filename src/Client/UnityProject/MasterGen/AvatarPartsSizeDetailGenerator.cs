@@ -5,7 +5,7 @@ namespace MasterGen
 {
 	class AvatarPartsSizeDetailGenerator : Generator
 	{
-		public AvatarPartsSizeDetailGenerator(string p) : base(p) {}
+		public AvatarPartsSizeDetailGenerator(string name) : base(name) {}
 
 		public override void BuildQuery(StringBuilder sb, int index, List<string> items)
 		{

@@ -5,7 +5,7 @@ namespace MasterGen
 {
 	class OfficeRoomInfoGenerator : Generator
 	{
-		public OfficeRoomInfoGenerator(string p) : base(p) {}
+		public OfficeRoomInfoGenerator(string name) : base(name) {}
 		
 		public override void BuildQuery(StringBuilder sb, int index, List<string> items)
 		{

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class GameLocalizationGenerator : Generator
     {
-        public GameLocalizationGenerator(string p) : base(p) { }
+        public GameLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -22,7 +22,7 @@ namespace MasterGen
 
     class InfinityCodesLocalizationGenerator : Generator
     {
-        public InfinityCodesLocalizationGenerator(string p) : base(p) { }
+        public InfinityCodesLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -38,7 +38,7 @@ namespace MasterGen
 
     class AvatarPartsLocalizationGenerator : Generator
     {
-        public AvatarPartsLocalizationGenerator(string p) : base(p) { }
+        public AvatarPartsLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -55,7 +55,7 @@ namespace MasterGen
 
     class NPCLocalizationGenerator : Generator
     {
-        public NPCLocalizationGenerator(string p) : base(p) { }
+        public NPCLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -72,7 +72,7 @@ namespace MasterGen
 
     class QuestRewardLocalizationGenerator : Generator
     {
-        public QuestRewardLocalizationGenerator(string p) : base(p) { }
+        public QuestRewardLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -88,7 +88,7 @@ namespace MasterGen
 
     class CodegateLocalizationGenerator : Generator
     {
-        public CodegateLocalizationGenerator(string p) : base(p) { }
+        public CodegateLocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -5,7 +5,7 @@ namespace MasterGen
 {
     class BusinessCardInfoGenerator : Generator
     {
-        public BusinessCardInfoGenerator(string p) : base(p) { }
+        public BusinessCardInfoGenerator(string name) : base(name) { }
 
         public override void BuildQuery(System.Text.StringBuilder sb, int index, List<string> items)
         {

@@ -7,7 +7,7 @@ namespace MasterGen
     // Hall of fame
     class HallOfFameGenerator : Generator
     {
-        public HallOfFameGenerator(string p) : base(p) {}
+        public HallOfFameGenerator(string name) : base(name) {}
 
         public override void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -26,7 +26,7 @@ namespace MasterGen
     // Ticket
     class TicketGenerator : Generator
     {
-        public TicketGenerator(string p) : base(p) {}
+        public TicketGenerator(string name) : base(name) {}
 
         public override void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -42,7 +42,7 @@ namespace MasterGen
     // Quest
     class QuestGenerator : Generator
     {
-        public QuestGenerator(string p) : base(p) {}
+        public QuestGenerator(string name) : base(name) {}
 
         public override void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
@@ -66,7 +66,7 @@ namespace MasterGen
     // Quest reward
     class QuestRewardGenerator : Generator
     {
-        public QuestRewardGenerator(string p) : base(p) {}
+        public QuestRewardGenerator(string name) : base(name) {}
 
         public override void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class LocalizationGenerator : Generator
     {
-        public LocalizationGenerator(string p) : base(p) { }
+        public LocalizationGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

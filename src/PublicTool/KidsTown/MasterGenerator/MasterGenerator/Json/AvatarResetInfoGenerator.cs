@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class AvatarResetInfoGenerator : Generator
     {
-        public AvatarResetInfoGenerator(string p) : base(p) { }
+        public AvatarResetInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class BannerInfoGenerator : Generator
     {
-        public BannerInfoGenerator(string p) : base(p) { }
+        public BannerInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class BoothBannerInfoGenerator : Generator
     {
-        public BoothBannerInfoGenerator(string p) : base(p) { }
+        public BoothBannerInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

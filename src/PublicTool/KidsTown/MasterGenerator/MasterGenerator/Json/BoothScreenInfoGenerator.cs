@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class BoothScreenInfoGenerator : Generator
     {
-        public BoothScreenInfoGenerator(string p) : base(p) { }
+        public BoothScreenInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

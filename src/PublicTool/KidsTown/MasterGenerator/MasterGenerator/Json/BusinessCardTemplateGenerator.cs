@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class BusinessCardTemplateGenerator : Generator
     {
-        public BusinessCardTemplateGenerator(string p) : base(p) { }
+        public BusinessCardTemplateGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class CommerceZoneItemGenerator : Generator
     {
-        public CommerceZoneItemGenerator(string p) : base(p) { }
+        public CommerceZoneItemGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

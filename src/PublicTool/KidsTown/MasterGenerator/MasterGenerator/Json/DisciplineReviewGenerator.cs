@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class DisciplineReviewGenerator : Generator
     {
-        public DisciplineReviewGenerator(string p) : base(p) { }
+        public DisciplineReviewGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class FunctionTableGenerator : Generator
     {
-        public FunctionTableGenerator(string p) : base(p) { }
+        public FunctionTableGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class ItemMaterialGenerator : Generator
     {
-        public ItemMaterialGenerator(string p) : base(p) { }
+        public ItemMaterialGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

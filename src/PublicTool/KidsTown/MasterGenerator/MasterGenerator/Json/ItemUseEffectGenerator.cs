@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class ItemUseEffectGenerator : Generator
     {
-        public ItemUseEffectGenerator(string p) : base(p) { }
+        public ItemUseEffectGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class MapExposulBrandGenerator : Generator
     {
-        public MapExposulBrandGenerator(string p) : base(p) { }
+        public MapExposulBrandGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

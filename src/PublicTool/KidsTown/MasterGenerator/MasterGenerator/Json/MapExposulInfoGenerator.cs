@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class MapExposulInfoGenerator : Generator
     {
-        public MapExposulInfoGenerator(string p) : base(p) { }
+        public MapExposulInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

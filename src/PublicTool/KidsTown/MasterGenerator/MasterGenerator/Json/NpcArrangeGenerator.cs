@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class NpcArrangeGenerator : Generator
     {
-        public NpcArrangeGenerator(string p) : base(p) { }
+        public NpcArrangeGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

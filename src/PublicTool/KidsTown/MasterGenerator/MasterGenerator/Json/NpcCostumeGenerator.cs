@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class NpcCostumeGenerator : Generator
     {
-        public NpcCostumeGenerator(string p) : base(p) { }
+        public NpcCostumeGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

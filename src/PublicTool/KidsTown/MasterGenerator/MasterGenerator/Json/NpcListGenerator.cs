@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class NpcListGenerator : Generator
     {
-        public NpcListGenerator(string p) : base(p) { }
+        public NpcListGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

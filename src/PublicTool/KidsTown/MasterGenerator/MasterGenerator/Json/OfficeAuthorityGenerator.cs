@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeAuthorityGenerator : Generator
     {
-        public OfficeAuthorityGenerator(string p) : base(p) { }
+        public OfficeAuthorityGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeBookmarkGenerator : Generator
     {
-        public OfficeBookmarkGenerator(string p) : base(p) { }
+        public OfficeBookmarkGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

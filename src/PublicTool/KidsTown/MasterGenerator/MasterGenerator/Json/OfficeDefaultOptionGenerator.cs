@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeDefaultOptionGenerator : Generator
     {
-        public OfficeDefaultOptionGenerator(string p) : base(p) { }
+        public OfficeDefaultOptionGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeExposureGenerator : Generator
     {
-        public OfficeExposureGenerator(string p) : base(p) { }
+        public OfficeExposureGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

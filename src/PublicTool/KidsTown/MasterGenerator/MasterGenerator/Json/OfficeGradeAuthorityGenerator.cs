@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeGradeAuthorityGenerator : Generator
     {
-        public OfficeGradeAuthorityGenerator(string p) : base(p) { }
+        public OfficeGradeAuthorityGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

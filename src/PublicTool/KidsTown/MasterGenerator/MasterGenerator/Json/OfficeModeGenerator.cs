@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeModeGenerator : Generator
     {
-        public OfficeModeGenerator(string p) : base(p) { }
+        public OfficeModeGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeModeSlotGenerator : Generator
     {
-        public OfficeModeSlotGenerator(string p) : base(p) { }
+        public OfficeModeSlotGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

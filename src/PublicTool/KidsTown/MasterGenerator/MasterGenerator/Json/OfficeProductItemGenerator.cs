@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeProductItemGenerator : Generator
     {
-        public OfficeProductItemGenerator(string p) : base(p) { }
+        public OfficeProductItemGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeSeatInfoGenerator : Generator
     {
-        public OfficeSeatInfoGenerator(string p) : base(p) { }
+        public OfficeSeatInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

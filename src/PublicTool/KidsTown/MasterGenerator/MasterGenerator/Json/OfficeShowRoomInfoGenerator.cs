@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeShowRoomInfoGenerator : Generator
     {
-        public OfficeShowRoomInfoGenerator(string p) : base(p) { }
+        public OfficeShowRoomInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class OfficeSpaceInfoGenerator : Generator
     {
-        public OfficeSpaceInfoGenerator(string p) : base(p) { }
+        public OfficeSpaceInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class PaymentProductManagerGenerator : Generator
     {
-        public PaymentProductManagerGenerator(string p) : base(p) { }
+        public PaymentProductManagerGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class ReportCategoryGenerator : Generator
     {
-        public ReportCategoryGenerator(string p) : base(p) { }
+        public ReportCategoryGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

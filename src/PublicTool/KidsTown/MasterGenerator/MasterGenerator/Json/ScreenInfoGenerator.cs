@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class ScreenInfoGenerator : Generator
     {
-        public ScreenInfoGenerator(string p) : base(p) { }
+        public ScreenInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

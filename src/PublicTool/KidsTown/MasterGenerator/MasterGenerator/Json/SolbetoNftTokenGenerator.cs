@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class SolbetoNftTokenGenerator : Generator
     {
-        public SolbetoNftTokenGenerator(string p) : base(p) { }
+        public SolbetoNftTokenGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class SolbetoSpecialMoneyGenerator : Generator
     {
-        public SolbetoSpecialMoneyGenerator(string p) : base(p) { }
+        public SolbetoSpecialMoneyGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

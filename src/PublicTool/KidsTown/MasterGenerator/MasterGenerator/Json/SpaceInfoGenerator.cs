@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class SpaceInfoGenerator : Generator
     {
-        public SpaceInfoGenerator(string p) : base(p) { }
+        public SpaceInfoGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class StartInventoryGenerator : Generator
     {
-        public StartInventoryGenerator(string p) : base(p) { }
+        public StartInventoryGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {

@@ -6,7 +6,7 @@ namespace MasterGen
 {
     class StartMyRoomGenerator : Generator
     {
-        public StartMyRoomGenerator(string p) : base(p) { }
+        public StartMyRoomGenerator(string name) : base(name) { }
 
         override public void BuildQuery(StringBuilder sb, int index, List<string> items)
         {
