@@ -106,12 +106,12 @@ namespace TelveVik
         public static int toIndex( string column)
         {
             if (column.Length == 1)
-                return column.ElementAt(0) - 65;
+                return column.ElementAt(0) - 'A';
             else if (column.Length == 2)
             {
-                int f = (column.ElementAt(0) - 65 + 1) * 26;
+                int f = (column.ElementAt(0) - 'A' + 1) * 26;
                 char s = column.ElementAt(1);
-                return f + (s - 65);
+                return f + (s - 'A');
             }
             return -1;
         }
