@@ -33,12 +33,12 @@ namespace MasterGen
             Tuple<string, string> k = new Tuple<string, string>(key, lang);
             dic[table].Add(k, items[1]);
 
-            string comm = ",";
+            string comma = ",";
             if (index == last)
-                comm = "";
+                comma = "";
 
             if (items[2] != "")
-                sb.Append("\t\t{ \"key\" : \"" + key + "\", \"languageType\" : \"" + lang + "\", \"text\" : \"" + text + "\" }" + comm);
+                sb.Append("\t\t{ \"key\" : \"" + key + "\", \"languageType\" : \"" + lang + "\", \"text\" : \"" + text + "\" }" + comma);
         }
 
     }
